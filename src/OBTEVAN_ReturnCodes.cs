@@ -1,0 +1,20 @@
+namespace EvriRel
+{
+    /// <summary>
+    /// Return values of the int-returning native calls; only zero means success.
+    /// </summary>
+    public class OBTEVAN_ReturnCodes
+    {
+
+
+        #region public const values
+
+        public const int OBTEVAN_RET_SUCCESS = (int)0;
+        public const int OBTEVAN_RET_FAILURE = (int)1;
+        public const int OBTEVAN_RET_BUSY_ACQUIRING = (int)2;
+        public const int OBTEVAN_RET_USER_CANCELLED = (int)3;
+
+        #endregion
+
+    }
+}
