@@ -1,3 +1,4 @@
+using System.Runtime.InteropServices;
 using System.Text;
 using EvriRel;
 using static EvriRel.EvriRelWrapper;
@@ -5,7 +6,7 @@ using static EvriRel.EvriRelWrapper;
 OBTEVAN_Load();
 int result = OBTEVAN_Acquire();
 if (result != OBTEVAN_ReturnCodes.OBTEVAN_RET_SUCCESS)
-    Console.WriteLine($"Acquire returned {result}: error {OBTEVAN_GetErrorCode()}, {OBTEVAN_GetErrorMessage()}");
+    Console.WriteLine($"Acquire returned {result}: error {OBTEVAN_GetErrorCode()}, {Marshal.PtrToStringAnsi(OBTEVAN_GetErrorMessage())}");
 else
     for (int id = 0; id < OBTEVAN_CROP_RECT_MAX_NUM; id++)
     {

@@ -34,7 +34,7 @@ namespace EvriRel
 		public static extern int OBTEVAN_GetCroppedImage(int ObjectID, byte [] Image, out uint ImageSizeX, out uint ImageSizeY, out uint Dpi);
 
 		[DllImport("OBTEVAN.dll", CharSet = CharSet.None, ExactSpelling = false)]
-		public static extern string OBTEVAN_GetErrorMessage();
+		public static extern System.IntPtr OBTEVAN_GetErrorMessage();
 
 		[DllImport("OBTEVAN.dll", CharSet = CharSet.None, ExactSpelling = false)]
 		public static extern int OBTEVAN_GetErrorCode();

@@ -80,4 +80,4 @@ int OBTEVAN_GetCroppedImage(int id, unsigned char *buffer, unsigned *x, unsigned
 
 int OBTEVAN_GetErrorCode(void) { return errorCode; }
 
-char *OBTEVAN_GetErrorMessage(void) { return strdup(errorMessage); }
+const char *OBTEVAN_GetErrorMessage(void) { return errorMessage; }

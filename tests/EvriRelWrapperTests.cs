@@ -1,4 +1,5 @@
 using System.IO;
+using System.Runtime.InteropServices;
 using EvriRel;
 using Xunit;
 using static EvriRel.EvriRelWrapper;
@@ -44,7 +45,7 @@ public class EvriRelWrapperTests
         Assert.Equal(OBTEVAN_ReturnCodes.OBTEVAN_RET_FAILURE,
             OBTEVAN_GetCroppedImageSize(OBTEVAN_RectId.OBTEVAN_ROLL_RIGHT_INDEX, out _, out _));
         Assert.Equal(OBTEVAN_ErrorCodes.OBTEVAN_ERR_INVALID_PARAMETER, OBTEVAN_GetErrorCode());
-        Assert.NotEmpty(OBTEVAN_GetErrorMessage());
+        Assert.NotEmpty(Marshal.PtrToStringAnsi(OBTEVAN_GetErrorMessage()));
         OBTEVAN_Unload();
     }
 }
