@@ -9,7 +9,7 @@ namespace EvriRel
         /// <summary>
         /// Number of image slots, one more than the highest OBTEVAN_RectId value of 13.
         /// </summary>
-        public const int OBTEVAN_CROP_RECT_MAX_NUM  = (int)14;
+        public const int OBTEVAN_CROP_RECT_MAX_NUM  = 14;
         #endregion
 
         #region pinvoke functions

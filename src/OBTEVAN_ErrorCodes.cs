@@ -8,8 +8,8 @@ namespace EvriRel
 
         #region public const values
 
-        public const int OBTEVAN_ERR_INVALID_PARAMETER = (int)101;
-        public const int OBTEVAN_ERR_INSUFFICIENT_MEMORY = (int)102;
+        public const int OBTEVAN_ERR_INVALID_PARAMETER = 101;
+        public const int OBTEVAN_ERR_INSUFFICIENT_MEMORY = 102;
 
         #endregion
 

@@ -9,10 +9,10 @@ namespace EvriRel
 
         #region public const values
 
-        public const int OBTEVAN_RET_SUCCESS = (int)0;
-        public const int OBTEVAN_RET_FAILURE = (int)1;
-        public const int OBTEVAN_RET_BUSY_ACQUIRING = (int)2;
-        public const int OBTEVAN_RET_USER_CANCELLED = (int)3;
+        public const int OBTEVAN_RET_SUCCESS = 0;
+        public const int OBTEVAN_RET_FAILURE = 1;
+        public const int OBTEVAN_RET_BUSY_ACQUIRING = 2;
+        public const int OBTEVAN_RET_USER_CANCELLED = 3;
 
         #endregion
 
